@@ -1,0 +1,90 @@
+using UnityEngine;
+using UnityEngine.SceneManagement;
+
+/// <summary>
+/// Each touchpad release advances one guide panel. Grip jumps to Etapa3 and menu returns to Museu.
+/// </summary>
+public class Controles_GuiaEt02 : MonoBehaviour
+{
+    public Transform Guia1;
+    public Transform Guia2;
+    public Transform Guia3;
+    public Transform CANVAS;
+    private int fase;
+    /// <summary>
+    /// Static so other scripts can read it without a reference. It survives scene loads, hence the
+    /// reset in Start.
+    /// </summary>
+    public static bool animacaoEnzima;
+    private SteamVR_TrackedObject trackedObj;
+    private GameObject cR;
+
+    SteamVR_Controller.Device Controller
+    {
+        get { return SteamVR_Controller.Input((int)trackedObj.index); }
+    }
+
+    void Awake()
+    {
+        trackedObj = GetComponent<SteamVR_TrackedObject>();
+    }
+	
+    // Use this for initialization
+    void Start ()
+    {
+        fase = 0;
+        // Clears a true value left over from an earlier visit to this scene.
+        animacaoEnzima = false;
+    }
+    void mudar()
+    {
+        fase++;
+        atualizar();
+    }
+    void atualizar()
+    {
+        // Step 3 hides the last panel. The flag rises only at step 4, one press after every panel
+        // is gone.
+        switch (fase)
+        {
+            case 1:
+                Guia1.gameObject.SetActive(false);
+                Guia2.gameObject.SetActive(true);
+                break;
+            case 2:
+                Guia2.gameObject.SetActive(false);
+                Guia3.gameObject.SetActive(true);
+            break;
+            case 3:
+                Guia3.gameObject.SetActive(false);
+                CANVAS.gameObject.SetActive(false);
+            break;
+            case 4:
+                Debug.Log("foi animacao da glicose");
+                animacaoEnzima = true;
+                break;
+            case 5:
+                break;
+
+
+        }
+    }
+
+    // Update is called once per frame
+    void Update ()
+    {
+        // Advances on release, so one press is exactly one step.
+        if (Controller.GetPressUp(SteamVR_Controller.ButtonMask.Touchpad))
+        {
+            mudar();
+        }
+        if (Controller.GetPressDown(SteamVR_Controller.ButtonMask.Grip))
+        {
+            SceneManager.LoadScene("Etapa3");
+        }
+        if (Controller.GetPressDown(SteamVR_Controller.ButtonMask.ApplicationMenu))
+        {
+            SceneManager.LoadScene("Museu");
+        }
+    }
+}
