@@ -49,13 +49,13 @@ public class script_EtapaNova : MonoBehaviour
   {
     // The flag stays set for about sec (4 s) of frames, and each of those frames replays the
     // animation and starts another nome1 and nome2.
-    if(Controle_GuiaNOVA.animacaoEnzima) {
+    if(Controles_Guia_Etapa9.animacaoEnzima) {
       StartCoroutine (nome1());
       Estrutura.transform.GetComponent<Animator>().Play("EtapaNova_Animation");
       StartCoroutine (nome2());
       trocaNome =true;
       if(okcamera){
-        Controle_GuiaNOVA.animacaoEnzima=false;
+        Controles_Guia_Etapa9.animacaoEnzima=false;
       }
     }
   }
