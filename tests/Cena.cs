@@ -33,7 +33,22 @@ public abstract class Cena
     {
         GameObject controle = new GameObject("Controller");
         controle.AddComponent<SteamVR_TrackedObject>().index = 1;
-        return typeof(GameObject).GetMethod("AddComponent").MakeGenericMethod(tipo).Invoke(controle, null);
+        return Adicionar(controle, tipo);
+    }
+
+    protected static object Adicionar(GameObject objeto, Type tipo)
+    {
+        return typeof(GameObject).GetMethod("AddComponent").MakeGenericMethod(tipo).Invoke(objeto, null);
+    }
+
+    /// <summary>
+    /// A new object named after the script's field campo, put in that field.
+    /// </summary>
+    protected static Transform Monte(Type tipo, object script, string campo, bool ativo)
+    {
+        Transform objeto = Objeto(campo, ativo);
+        Campo(tipo, campo).SetValue(script, objeto);
+        return objeto;
     }
 
     protected static FieldInfo Campo(Type tipo, string nome)

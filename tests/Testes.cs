@@ -14,11 +14,7 @@ public class Testes : Cena
         Celula_Completa celula = new GameObject("Celula").AddComponent<Celula_Completa>();
         string[] nomes = { "Componentes_Celula", "Destaque_Complexo_Goldi", "Destaque_Nucleo", "Destaque_Reticulo_liso",
             "Destaque_Reticulo_rugoso", "Destaque_Mitocondria", "Destaque_Rubossomos", "Destaque_Centriolos", "Destaque_Lisossomos" };
-        Transform[] partes = nomes.Select(nome => Objeto(nome, true)).ToArray();
-        for (int i = 0; i < nomes.Length; i++)
-        {
-            Campo(typeof(Celula_Completa), nomes[i]).SetValue(celula, partes[i]);
-        }
+        Transform[] partes = nomes.Select(nome => Monte(typeof(Celula_Completa), celula, nome, true)).ToArray();
         for (int elemento = 0; elemento <= 8; elemento++)
         {
             celula.DestaqueElemento(elemento);
@@ -100,10 +96,9 @@ public class Testes : Cena
     public void Guia_anda_com_o_touchpad_e_muda_de_etapa(Type tipo, int paineis, int canvas, int flag, string grip)
     {
         object guia = Controle(tipo);
-        Transform[] guias = Enumerable.Range(1, 5).Select(i => Campo(tipo, "Guia" + i)).Where(campo => campo != null)
-            .Select((campo, i) => { Transform painel = Objeto(campo.Name, i == 0); campo.SetValue(guia, painel); return painel; }).ToArray();
-        Transform canvasGuia = Objeto("CANVAS", true);
-        Campo(tipo, "CANVAS").SetValue(guia, canvasGuia);
+        Transform[] guias = Enumerable.Range(1, 5).Select(i => "Guia" + i).Where(campo => Campo(tipo, campo) != null)
+            .Select((campo, i) => Monte(tipo, guia, campo, i == 0)).ToArray();
+        Transform canvasGuia = Monte(tipo, guia, "CANVAS", true);
         Campo(tipo, "animacaoEnzima")?.SetValue(null, false);
         Motor.Quadro(dt);
         for (int passo = 1; passo <= 6; passo++)
@@ -172,11 +167,11 @@ public class Testes : Cena
         object guia = Controle(tipoGuia);
         foreach (string campo in new[] { "Guia1", "Guia2", "Guia3", "Guia4", "CANVAS" })
         {
-            Campo(tipoGuia, campo).SetValue(guia, Objeto(campo, true));
+            Monte(tipoGuia, guia, campo, true);
         }
         FieldInfo flag = Campo(tipoGuia, "animacaoEnzima");
         flag.SetValue(null, false);
-        object reacao = typeof(GameObject).GetMethod("AddComponent").MakeGenericMethod(tipo).Invoke(new GameObject("Reacao"), null);
+        object reacao = Adicionar(new GameObject("Reacao"), tipo);
         Animator[] animadores = estruturas.Select(campo => Monte(tipo, reacao, campo, true).gameObject.AddComponent<Animator>()).ToArray();
         Transform[] nomesAntigos = antigos.Select(campo => Monte(tipo, reacao, campo, true)).ToArray();
         Transform[] nomesNovos = novos.Select(campo => Monte(tipo, reacao, campo, false)).ToArray();
@@ -197,13 +192,6 @@ public class Testes : Cena
         Assert.All(nomesNovos, nome => Assert.False(nome.gameObject.activeSelf));
         Segundos(1f);
         Assert.All(nomesNovos, nome => Assert.True(nome.gameObject.activeSelf));
-    }
-
-    private static Transform Monte(Type tipo, object script, string campo, bool ativo)
-    {
-        Transform objeto = Objeto(campo, ativo);
-        Campo(tipo, campo).SetValue(script, objeto);
-        return objeto;
     }
 
     [Fact]
