@@ -8,6 +8,8 @@ using UnityEngine.SceneManagement;
 /// </summary>
 public static class Program
 {
+    static readonly Vector3 origem = new Vector3(0f, 0f, 0f);
+
     public static Transform Objeto(string nome, Vector3 posicao, bool ativo)
     {
         GameObject objeto = new GameObject(nome);
@@ -21,7 +23,6 @@ public static class Program
     /// </summary>
     public static Etapa1 MontarEtapa1()
     {
-        Vector3 origem = new Vector3(0f, 0f, 0f);
         Etapa1 atp = new GameObject("ATP").AddComponent<Etapa1>();
         atp.RadicalFosfato = Objeto("RadicalFosfato", new Vector3(0f, 1f, 0f), true);
         atp.Nome = Objeto("Nome", origem, true);
@@ -44,7 +45,6 @@ public static class Program
 
     public static Controles_Guia MontarControle()
     {
-        Vector3 origem = new Vector3(0f, 0f, 0f);
         GameObject controle = new GameObject("Controller (right)");
         controle.AddComponent<SteamVR_TrackedObject>().index = 1;
         Controles_Guia guia = controle.AddComponent<Controles_Guia>();
