@@ -37,9 +37,9 @@ public class Controle_MovimentacaoEt2 : MonoBehaviour
         if (Controller.GetPress(SteamVR_Controller.ButtonMask.Trigger))
         {
             Vector3 v = new Vector3(vel, 0f, 0f);
-            // Moves vel along the head's forward each frame, in the rig's local axes. Example:
+            // Moves vel along the head's forward each frame, in world space. Example:
             // forward (0,0,1), vel 0.05, 90 fps gives 4.5 units per second.
-            cameraRigTransform.Translate(new Vector3(headTransform.forward.x * vel, headTransform.forward.y * vel, headTransform.forward.z * vel));
+            cameraRigTransform.Translate(new Vector3(headTransform.forward.x * vel, headTransform.forward.y * vel, headTransform.forward.z * vel), Space.World);
         }
     }
 }

@@ -31,9 +31,9 @@ public class Controles_Movimentacao : MonoBehaviour {
         if(Controller.GetPress(SteamVR_Controller.ButtonMask.Touchpad))
         {
             Debug.Log("controle pressionado!!");
-            // Moves vel units per frame in the rig's local axes along the full head forward, so
+            // Moves vel units per frame in world space along the full head forward, so
             // looking up also lifts the rig.
-            cameraRigTransform.Translate(new Vector3((headTransform.forward.x * vel), (headTransform.forward.y * vel), (headTransform.forward.z * vel)));
+            cameraRigTransform.Translate(new Vector3((headTransform.forward.x * vel), (headTransform.forward.y * vel), (headTransform.forward.z * vel)), Space.World);
         }
 	}
 }

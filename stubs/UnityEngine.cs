@@ -127,6 +127,12 @@ namespace UnityEngine
         }
     }
 
+    public enum Space
+    {
+        World,
+        Self
+    }
+
     public class Transform : Component
     {
         public Vector3 position;
@@ -138,11 +144,11 @@ namespace UnityEngine
         }
 
         /// <summary>
-        /// Moves along the object's own axes.
+        /// Moves along the world's axes, or along the object's own axes.
         /// </summary>
-        public void Translate(Vector3 translation)
+        public void Translate(Vector3 translation, Space relativeTo)
         {
-            position = position + Girar(translation);
+            position = position + (relativeTo == Space.World ? translation : Girar(translation));
         }
 
         /// <summary>

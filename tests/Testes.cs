@@ -65,6 +65,8 @@ public class Testes : Cena
         Transform rig = Objeto("CameraRig", true);
         Transform cabeca = Objeto("Camera (eye)", true);
         cabeca.Rotate(new Vector3(0f, 90f, 0f));
+        // The rig's own turn must not bend the flight: the gaze is a world direction.
+        rig.Rotate(new Vector3(0f, 90f, 0f));
         Campo(tipo, "velocity").SetValue(voo, 0.5f);
         Campo(tipo, "cameraRigTransform").SetValue(voo, rig);
         Campo(tipo, "headTransform").SetValue(voo, cabeca);
