@@ -38,6 +38,8 @@ public class controle_etapa_8_1 : MonoBehaviour
         // At step 0 the first panel is shown as laid out in the scene, and atualizar is not
         // called.
         fase = 0;
+        // Clears a true value left over from an earlier visit to this scene.
+        animacaoEnzima = false;
     }
     void mudar()
     {
@@ -65,7 +67,7 @@ public class controle_etapa_8_1 : MonoBehaviour
                 break;
             case 4:
                 Guia4.gameObject.SetActive(false);
-                // Raised for scripts that read it. Nothing in this class clears it.
+                // Raised for scripts that read it. Start clears it.
                 animacaoEnzima = true;
                 Debug.Log("camera muda de posicao");
                 break;
