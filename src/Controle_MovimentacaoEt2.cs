@@ -33,10 +33,8 @@ public class Controle_MovimentacaoEt2 : MonoBehaviour
     // Update is called once per frame
     void Update ()
     {
-        Vector2 touchpad = Controller.GetAxis(Valve.VR.EVRButtonId.k_EButton_Axis0);
         if (Controller.GetPress(SteamVR_Controller.ButtonMask.Trigger))
         {
-            Vector3 v = new Vector3(vel, 0f, 0f);
             // Moves vel along the head's forward each frame, in world space. Example:
             // forward (0,0,1), vel 0.05, 90 fps gives 4.5 units per second.
             cameraRigTransform.Translate(new Vector3(headTransform.forward.x * vel, headTransform.forward.y * vel, headTransform.forward.z * vel), Space.World);

@@ -59,10 +59,6 @@ public static class SteamVR_Controller
     {
         internal ulong segurados;
         internal ulong anteriores;
-        /// <summary>
-        /// Where the thumb is on the touchpad, as the host sets it.
-        /// </summary>
-        public Vector2 eixo;
 
         public void Segurar(ulong buttonMask)
         {
@@ -98,11 +94,6 @@ public static class SteamVR_Controller
         public bool GetPressDown(Valve.VR.EVRButtonId buttonId)
         {
             return GetPressDown(1ul << (int)buttonId);
-        }
-
-        public Vector2 GetAxis(Valve.VR.EVRButtonId buttonId)
-        {
-            return eixo;
         }
     }
 }

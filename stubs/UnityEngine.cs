@@ -7,12 +7,6 @@ using Numerico = System.Numerics;
 
 namespace UnityEngine
 {
-    public struct Vector2
-    {
-        public float x;
-        public float y;
-    }
-
     public struct Vector3
     {
         public float x;
