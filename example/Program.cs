@@ -8,7 +8,7 @@ using UnityEngine.SceneManagement;
 /// </summary>
 public static class Program
 {
-    static readonly Vector3 origem = new Vector3(0f, 0f, 0f);
+    public static readonly Vector3 origem = new Vector3(0f, 0f, 0f);
 
     public static Transform Objeto(string nome, Vector3 posicao, bool ativo)
     {

@@ -23,7 +23,7 @@ public abstract class Cena
 
     protected static Transform Objeto(string nome, bool ativo)
     {
-        return Program.Objeto(nome, new Vector3(0f, 0f, 0f), ativo);
+        return Program.Objeto(nome, Program.origem, ativo);
     }
 
     /// <summary>
