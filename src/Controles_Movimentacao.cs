@@ -1,7 +1,8 @@
 using UnityEngine;
 
 /// <summary>
-/// Read once; later velocity changes are ignored.
+/// Flies the camera rig toward where the head looks while the touchpad is held. velocity is
+/// read once; later velocity changes are ignored.
 /// </summary>
 public class Controles_Movimentacao : MonoBehaviour {
     public float velocity;
